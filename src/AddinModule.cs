@@ -59,6 +59,37 @@ namespace DelayedMeetingRequest
 
         #region Add-in Express events handlers
 
+        private void AddinModule_AddinInitialize(object sender, EventArgs e)
+        {
+            try
+            {
+                ((ApplicationEvents_11_Event)OutlookApp).ItemLoad += DoItemLoad;
+            }
+            catch (Exception) { }
+        }
+
+        private void AddinModule_AddinFinalize(object sender, EventArgs e)
+        {
+            try
+            {
+                ((ApplicationEvents_11_Event)OutlookApp).ItemLoad -= DoItemLoad;
+            }
+            catch (Exception) { }
+            if (outlookItemEvents != null)
+            {
+                try
+                {
+                    outlookItemEvents.RemoveConnection();
+                }
+                catch { }
+                try
+                {
+                    outlookItemEvents.Dispose();
+                }
+                catch { }
+            }
+        }
+
         private void AddinModule_AddinStartupComplete(object sender, EventArgs e)
         {
             NameSpace oNamespace = null;
