@@ -57,7 +57,8 @@ namespace DelayedMeetingRequest.Tests
 
         static void AssertNextHalfHour(DateTime? time)
         {
-            Assert.InRange(time.Value, DateTime.Now, DateTime.Now.AddMinutes(31));
+            // At minute 30 exactly, the add-in takes the current minute.
+            Assert.InRange(time.Value, DateTime.Now.AddMinutes(-1), DateTime.Now.AddMinutes(31));
             Assert.Equal(0, time.Value.Minute % 30);
         }
 
@@ -116,7 +117,7 @@ namespace DelayedMeetingRequest.Tests
         {
             OutlookAppointment meeting = DeferredMeeting(later);
             meeting.Send();
-            outlook.New("Other", OlMeetingStatus.olMeeting);
+            DeferredMeeting(later.AddDays(1));
             outlook.Open((OutlookAppointment)outlook.Calendar.Contents.Single());
             Assert.True(CheckBox.Pressed);
             Assert.Equal(later.ToString(DateFormat), DateBox.Text);
