@@ -55,6 +55,13 @@ namespace DelayedMeetingRequest.Tests
             return (OutlookMeetingRequest)outlook.Outbox.Contents.Single();
         }
 
+        void ClickSendNow(OutlookMeetingRequest request, string answer)
+        {
+            ADXRibbonControl sendNow = outlook.RightClick(request).Single(c => c.Caption == "Send now");
+            OutlookApplication.AnswerNextDialog(answer);
+            outlook.Click(sendNow);
+        }
+
         static void AssertNextHalfHour(DateTime? time)
         {
             // At minute 30 exactly, the add-in takes the current minute.
@@ -224,9 +231,7 @@ namespace DelayedMeetingRequest.Tests
         public void J9_Send_now_answered_Yes_sends_the_waiting_request_at_once()
         {
             OutlookAppointment meeting = DeferredMeeting(later);
-            ADXRibbonControl sendNow = outlook.RightClick(SentDeferred(meeting)).Single(c => c.Caption == "Send now");
-            OutlookApplication.AnswerNextDialog("Yes");
-            outlook.Click(sendNow);
+            ClickSendNow(SentDeferred(meeting), "Yes");
             Assert.Empty(outlook.Outbox.Contents);
             Assert.Empty(outlook.DeletedItems.Contents);
             Assert.True(((OutlookMeetingRequest)outlook.SentItems.Contents.Single()).Sent);
@@ -248,9 +253,7 @@ namespace DelayedMeetingRequest.Tests
         public void J9_Send_now_answered_No_queues_the_request_again_and_selects_it()
         {
             OutlookAppointment meeting = DeferredMeeting(later);
-            ADXRibbonControl sendNow = outlook.RightClick(SentDeferred(meeting)).Single(c => c.Caption == "Send now");
-            OutlookApplication.AnswerNextDialog("No");
-            outlook.Click(sendNow);
+            ClickSendNow(SentDeferred(meeting), "No");
             OutlookMeetingRequest queued = (OutlookMeetingRequest)outlook.Outbox.Contents.Single();
             Assert.Equal(later, queued.DeferredDeliveryTime);
             Assert.Same(queued, outlook.Explorer.Selection[1]);
