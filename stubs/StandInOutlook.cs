@@ -151,20 +151,22 @@ namespace Microsoft.Office.Interop.Outlook
             timer.Start();
         }
 
-        internal bool Send(OutlookMeetingRequest request)
+        // A request waits in the Outbox until its DeferredDeliveryTime, else it is sent at once.
+        internal void Send(OutlookMeetingRequest request)
         {
             bool cancel = false;
             ItemSend?.Invoke(request, ref cancel);
-            if (!cancel && request.DeferredDeliveryTime > DateTime.Now && request.DeferredDeliveryTime != OutlookMeetingRequest.None)
+            if (cancel)
+                return;
+            if (request.DeferredDeliveryTime > DateTime.Now && request.DeferredDeliveryTime != OutlookMeetingRequest.None)
             {
                 Outbox.Add(request);
             }
-            else if (!cancel)
+            else
             {
                 request.Sent = true;
                 SentItems.Add(request);
             }
-            return !cancel;
         }
 
         internal void Close(object item)
