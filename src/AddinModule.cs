@@ -397,7 +397,7 @@ namespace DelayedMeetingRequest
                 switch (e.PropertyType)
                 {
                     case ADXRibbonControlPropertyType.ptText:
-                        string s = adxRibbonComboBoxDate.Text + @" " + adxRibbonComboBoxTime.Text;
+                        string s = e.Value + @" " + adxRibbonComboBoxTime.Text;
                         DateTime now = DateTime.Now;
                         if (!DateTime.TryParse(s, out DateTime output))
                         {
@@ -604,7 +604,8 @@ namespace DelayedMeetingRequest
                     catch (Exception) { }
                     try
                     {
-                        oMeetingItem.Delete();
+                        if (oAppointmentItem != null)
+                            oMeetingItem.Delete();
                     }
                     catch (Exception) { }
                     if (oAppointmentItem != null)

@@ -288,7 +288,8 @@ namespace Microsoft.Office.Interop.Outlook
         public bool Sent { get; internal set; }
         public DateTime DeferredDeliveryTime { get; set; } = None;
 
-        public AppointmentItem GetAssociatedAppointment(bool AddToCalendar) => appointment;
+        // Once the meeting is deleted for good, there is no appointment to fetch.
+        public AppointmentItem GetAssociatedAppointment(bool AddToCalendar) => appointment.Parent != null ? appointment : null;
     }
 
     public class OutlookUserProperties : UserProperties

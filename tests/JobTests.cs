@@ -239,6 +239,17 @@ namespace DelayedMeetingRequest.Tests
         }
 
         [Fact]
+        public void J9_Send_now_keeps_the_request_whose_meeting_is_deleted_for_good()
+        {
+            OutlookAppointment meeting = DeferredMeeting(later);
+            OutlookMeetingRequest request = SentDeferred(meeting);
+            meeting.Delete();
+            meeting.Delete();
+            ClickSendNow(request, "Yes");
+            Assert.Same(request, outlook.Outbox.Contents.Single());
+        }
+
+        [Fact]
         public void J9_Send_now_is_offered_only_for_a_deferred_request_in_the_Outbox()
         {
             OutlookAppointment meeting = outlook.New("Plan", OlMeetingStatus.olMeeting);
