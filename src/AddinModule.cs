@@ -408,7 +408,6 @@ namespace DelayedMeetingRequest
                         {
                             if (output > now)
                             {
-                                s = e.Value + @" " + adxRibbonComboBoxTime.Text;
                                 if (output.Date > now.Date)
                                     output = now.AddHours(-now.Hour).AddMinutes(-now.Minute);
                                 else
