@@ -70,7 +70,7 @@ namespace DelayedMeetingRequest.Tests
         }
 
         [Fact]
-        public void J1_Register_records_the_addin_that_Outlook_loads()
+        public void Register_records_the_addin_that_Outlook_loads()
         {
             using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Office\Outlook\Addins\DelayedMeetingRequest.AddinModule"))
             {
@@ -81,14 +81,14 @@ namespace DelayedMeetingRequest.Tests
         }
 
         [Fact]
-        public void J1_Unregistered_addin_is_not_loaded()
+        public void Unregistered_addin_is_not_loaded()
         {
             AddinModule.AddinUnregister(typeof(AddinModule));
             Assert.Empty(OutlookApplication.Start().AddIns);
         }
 
         [Fact]
-        public void J2_Quit_shuts_the_addin_down_and_disconnects_its_events()
+        public void Quit_shuts_the_addin_down_and_disconnects_its_events()
         {
             AddinModule module = (AddinModule)outlook.AddIns.Single();
             Assert.Same(outlook, module.OutlookApp);
@@ -101,7 +101,7 @@ namespace DelayedMeetingRequest.Tests
         }
 
         [Fact]
-        public void J3_New_meeting_shows_the_group_with_the_demo_tag()
+        public void New_meeting_shows_the_group_with_the_demo_tag()
         {
             OutlookAppointment meeting = outlook.New("Plan", OlMeetingStatus.olMeeting);
             Assert.Equal("[DelayedMeetingRequest DEMO] Plan", meeting.Subject);
@@ -112,7 +112,7 @@ namespace DelayedMeetingRequest.Tests
         }
 
         [Fact]
-        public void J3_Plain_appointment_hides_the_group()
+        public void Plain_appointment_hides_the_group()
         {
             OutlookAppointment appointment = outlook.New("Lunch", OlMeetingStatus.olNonMeeting);
             Assert.False(outlook.Control<ADXRibbonGroup>().Visible);
@@ -120,7 +120,7 @@ namespace DelayedMeetingRequest.Tests
         }
 
         [Fact]
-        public void J3_Saved_meeting_opens_with_its_delivery_time()
+        public void Saved_meeting_opens_with_its_delivery_time()
         {
             OutlookAppointment meeting = DeferredMeeting(later);
             meeting.Send();
@@ -132,7 +132,7 @@ namespace DelayedMeetingRequest.Tests
         }
 
         [Fact]
-        public void J4_Check_box_defers_to_the_next_half_hour_and_back()
+        public void Check_box_defers_to_the_next_half_hour_and_back()
         {
             OutlookAppointment meeting = outlook.New("Plan", OlMeetingStatus.olMeeting);
             outlook.Click(CheckBox);
@@ -148,7 +148,7 @@ namespace DelayedMeetingRequest.Tests
         }
 
         [Fact]
-        public void J5_Typed_date_is_stored()
+        public void Typed_date_is_stored()
         {
             OutlookAppointment meeting = outlook.New("Plan", OlMeetingStatus.olMeeting);
             outlook.Click(CheckBox);
@@ -157,7 +157,7 @@ namespace DelayedMeetingRequest.Tests
         }
 
         [Fact]
-        public void J5_Past_or_unreadable_date_falls_back_to_the_last_good_one()
+        public void Past_or_unreadable_date_falls_back_to_the_last_good_one()
         {
             OutlookAppointment meeting = DeferredMeeting(later);
             foreach (string typed in new[] { DateTime.Today.AddDays(-2).ToString(DateFormat), "someday" })
@@ -169,13 +169,13 @@ namespace DelayedMeetingRequest.Tests
         }
 
         [Fact]
-        public void J6_Typed_time_is_stored()
+        public void Typed_time_is_stored()
         {
             Assert.Equal(later, Stored(DeferredMeeting(later)));
         }
 
         [Fact]
-        public void J6_Unreadable_time_falls_back_and_a_past_hour_moves_to_the_next_half_hour()
+        public void Unreadable_time_falls_back_and_a_past_hour_moves_to_the_next_half_hour()
         {
             OutlookAppointment meeting = DeferredMeeting(later);
             outlook.Type(TimeBox, "teatime");
@@ -188,7 +188,7 @@ namespace DelayedMeetingRequest.Tests
         }
 
         [Fact]
-        public void J7_Picked_date_goes_into_the_date_box_and_the_property()
+        public void Picked_date_goes_into_the_date_box_and_the_property()
         {
             OutlookAppointment meeting = DeferredMeeting(later);
             OutlookApplication.AnswerNextDialog("OK", later.AddDays(2));
@@ -198,7 +198,7 @@ namespace DelayedMeetingRequest.Tests
         }
 
         [Fact]
-        public void J7_Cancel_changes_nothing_and_None_turns_deferral_off()
+        public void Cancel_changes_nothing_and_None_turns_deferral_off()
         {
             OutlookAppointment meeting = DeferredMeeting(later);
             OutlookApplication.AnswerNextDialog("Cancel");
@@ -212,7 +212,7 @@ namespace DelayedMeetingRequest.Tests
         }
 
         [Fact]
-        public void J8_Sent_request_waits_in_the_Outbox_until_its_time()
+        public void Sent_request_waits_in_the_Outbox_until_its_time()
         {
             OutlookMeetingRequest request = SentDeferred(DeferredMeeting(later));
             Assert.Equal(later, request.DeferredDeliveryTime);
@@ -220,7 +220,7 @@ namespace DelayedMeetingRequest.Tests
         }
 
         [Fact]
-        public void J8_Meeting_without_delivery_time_goes_at_once()
+        public void Meeting_without_delivery_time_goes_at_once()
         {
             outlook.New("Plan", OlMeetingStatus.olMeeting).Send();
             Assert.Empty(outlook.Outbox.Contents);
@@ -228,7 +228,7 @@ namespace DelayedMeetingRequest.Tests
         }
 
         [Fact]
-        public void J9_Send_now_answered_Yes_sends_the_waiting_request_at_once()
+        public void Send_now_answered_Yes_sends_the_waiting_request_at_once()
         {
             OutlookAppointment meeting = DeferredMeeting(later);
             ClickSendNow(SentDeferred(meeting), "Yes");
@@ -239,7 +239,7 @@ namespace DelayedMeetingRequest.Tests
         }
 
         [Fact]
-        public void J9_Send_now_keeps_the_request_whose_meeting_is_deleted_for_good()
+        public void Send_now_keeps_the_request_whose_meeting_is_deleted_for_good()
         {
             OutlookAppointment meeting = DeferredMeeting(later);
             OutlookMeetingRequest request = SentDeferred(meeting);
@@ -250,7 +250,7 @@ namespace DelayedMeetingRequest.Tests
         }
 
         [Fact]
-        public void J9_Send_now_is_offered_only_for_a_deferred_request_in_the_Outbox()
+        public void Send_now_is_offered_only_for_a_deferred_request_in_the_Outbox()
         {
             OutlookAppointment meeting = outlook.New("Plan", OlMeetingStatus.olMeeting);
             meeting.Send();
@@ -261,7 +261,7 @@ namespace DelayedMeetingRequest.Tests
         }
 
         [Fact]
-        public void J9_Send_now_answered_No_queues_the_request_again_and_selects_it()
+        public void Send_now_answered_No_queues_the_request_again_and_selects_it()
         {
             OutlookAppointment meeting = DeferredMeeting(later);
             ClickSendNow(SentDeferred(meeting), "No");
@@ -272,7 +272,7 @@ namespace DelayedMeetingRequest.Tests
         }
 
         [Fact]
-        public void J10_Unsent_request_in_Deleted_Items_is_deleted_for_good()
+        public void Unsent_request_in_Deleted_Items_is_deleted_for_good()
         {
             SentDeferred(DeferredMeeting(later)).Delete();
             Assert.Empty(outlook.DeletedItems.Contents);
