@@ -103,7 +103,7 @@ namespace DelayedMeetingRequest
             {
                 try
                 {
-                    oOutbox = (MAPIFolder)oNamespace.GetDefaultFolder(OlDefaultFolders.olFolderOutbox);
+                    oOutbox = oNamespace.GetDefaultFolder(OlDefaultFolders.olFolderOutbox);
                 }
                 catch (Exception) { }
                 if (oOutbox != null)
@@ -132,7 +132,7 @@ namespace DelayedMeetingRequest
                 }
                 try
                 {
-                    oDeletedItems = (MAPIFolder)oNamespace.GetDefaultFolder(OlDefaultFolders.olFolderDeletedItems);
+                    oDeletedItems = oNamespace.GetDefaultFolder(OlDefaultFolders.olFolderDeletedItems);
                 }
                 catch (Exception) { }
                 if (oDeletedItems != null)
@@ -360,7 +360,7 @@ namespace DelayedMeetingRequest
             }
             else
             {
-                adxRibbonComboBoxDate.Tag2 = (string)adxRibbonComboBoxDate.Text;
+                adxRibbonComboBoxDate.Tag2 = adxRibbonComboBoxDate.Text;
                 SetCustomProperty(s);
             }
         }
@@ -385,7 +385,7 @@ namespace DelayedMeetingRequest
 
                     s = adxRibbonComboBoxDate.Text + @" " + output.ToString(sTimeFormat);
                 }
-                adxRibbonComboBoxTime.Tag2 = (string)adxRibbonComboBoxTime.Text;
+                adxRibbonComboBoxTime.Tag2 = adxRibbonComboBoxTime.Text;
                 SetCustomProperty(s);
             }
         }
@@ -424,7 +424,7 @@ namespace DelayedMeetingRequest
                                 Console.Beep();
                             }
                             PopulateCombo(output);
-                            adxRibbonComboBoxDate.Tag2 = (string)adxRibbonComboBoxDate.Text;
+                            adxRibbonComboBoxDate.Tag2 = adxRibbonComboBoxDate.Text;
                             SetCustomProperty(s);
                         }
                         break;
@@ -521,7 +521,7 @@ namespace DelayedMeetingRequest
                     _AppointmentItem oAppointmentItem = null;
                     try
                     {
-                        oAppointmentItem = (_AppointmentItem)oMeetingItem.GetAssociatedAppointment(false);
+                        oAppointmentItem = oMeetingItem.GetAssociatedAppointment(false);
                     }
                     catch (Exception) { }
                     if (oAppointmentItem != null)
@@ -598,7 +598,7 @@ namespace DelayedMeetingRequest
                     _AppointmentItem oAppointmentItem = null;
                     try
                     {
-                        oAppointmentItem = (_AppointmentItem)oMeetingItem.GetAssociatedAppointment(false);
+                        oAppointmentItem = oMeetingItem.GetAssociatedAppointment(false);
                     }
                     catch (Exception) { }
                     try
@@ -638,8 +638,7 @@ namespace DelayedMeetingRequest
                 string sFolderEntryId = null;
                 try
                 {
-                    object oObj = e.Context;
-                    oSelection = oObj as Selection;
+                    oSelection = e.Context as Selection;
                 }
                 catch (Exception) { }
                 if (oSelection != null && oSelection.Count == 1)
