@@ -493,7 +493,7 @@ namespace DelayedMeetingRequest
             this.adxRibbonButtonPickDate.ImageMso = "OpenAttachedCalendar";
             this.adxRibbonButtonPickDate.ImageTransparentColor = System.Drawing.Color.Transparent;
             this.adxRibbonButtonPickDate.Ribbons = AddinExpress.MSO.ADXRibbons.msrOutlookAppointment;
-            this.adxRibbonButtonPickDate.OnClick += new AddinExpress.MSO.ADXRibbonOnAction_EventHandler(this.adxRibbonButton1_OnClick);
+            this.adxRibbonButtonPickDate.OnClick += new AddinExpress.MSO.ADXRibbonOnAction_EventHandler(this.adxRibbonButtonPickDate_OnClick);
             // 
             // adxRibbonContextMenu1
             // 

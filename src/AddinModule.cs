@@ -240,7 +240,7 @@ namespace DelayedMeetingRequest
             }
         }
 
-        private void adxRibbonButton1_OnClick(object sender, IRibbonControl control, Boolean pressed)
+        private void adxRibbonButtonPickDate_OnClick(object sender, IRibbonControl control, Boolean pressed)
         {
             using (Form form = new Form1())
             {
@@ -429,7 +429,7 @@ namespace DelayedMeetingRequest
                         }
                         break;
                     case ADXRibbonControlPropertyType.ptLabel:
-                        adxRibbonButton1_OnClick(sender, null, true);
+                        adxRibbonButtonPickDate_OnClick(sender, null, true);
                         break;
                 }
             }
