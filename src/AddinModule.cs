@@ -230,7 +230,7 @@ namespace DelayedMeetingRequest
                 if (ai.MeetingStatus == OlMeetingStatus.olMeeting)
                 {
                     adxRibbonGroup1.Visible = true;
-                    ToggleDeferredDelivery2(ai.EntryID != null, ai);
+                    ToggleDeferredDelivery(ai.EntryID != null, ai);
                     if (string.IsNullOrEmpty(ai.Subject))
                         ai.Subject = sDemoTag;
                     else if (!ai.Subject.Contains(sDemoTag))
@@ -281,13 +281,13 @@ namespace DelayedMeetingRequest
                 {
                     if (oAppointmentItem.MeetingStatus == OlMeetingStatus.olMeeting)
                     {
-                        ToggleDeferredDelivery2(pressed, oAppointmentItem);
+                        ToggleDeferredDelivery(pressed, oAppointmentItem);
                     }
                 }
             }
         }
 
-        void ToggleDeferredDelivery2(bool pressed, _AppointmentItem ai)
+        void ToggleDeferredDelivery(bool pressed, _AppointmentItem ai)
         {
             DateTime deliveryTime = noDelay;
             UserProperty oUserProperty = null;
