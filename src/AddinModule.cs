@@ -601,14 +601,13 @@ namespace DelayedMeetingRequest
                         oAppointmentItem = oMeetingItem.GetAssociatedAppointment(false);
                     }
                     catch (Exception) { }
-                    try
-                    {
-                        if (oAppointmentItem != null)
-                            oMeetingItem.Delete();
-                    }
-                    catch (Exception) { }
                     if (oAppointmentItem != null)
                     {
+                        try
+                        {
+                            oMeetingItem.Delete();
+                        }
+                        catch (Exception) { }
                         if (doit)
                         {
                             UserProperty oUserProperty = null;
